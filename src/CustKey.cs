@@ -176,17 +176,17 @@ namespace CustKey
                 object value = Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SYSTEM\\Valmerex", "F1", null);
                 if (value == null)
                 {
-                    this.cbKeyF1.SelectedValue = 0x5B;
+                    this.cbKeyF1.SelectedValue = 0x5Bu;
 
                 }
                 else
                 {
-                    this.cbKeyF1.SelectedValue = Convert.ToByte(value);
+                    this.cbKeyF1.SelectedValue = (uint)Convert.ToByte(value);
                 }
             }
             catch
             {
-                this.cbKeyF1.SelectedValue = 0x5B;
+                this.cbKeyF1.SelectedValue = 0x5Bu;
             }
 
             try
@@ -194,17 +194,17 @@ namespace CustKey
                 object value = Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SYSTEM\\Valmerex", "F2", null);
                 if (value == null)
                 {
-                    this.cbKeyF2.SelectedValue = 0x26;
+                    this.cbKeyF2.SelectedValue = 0x26u;
 
                 }
                 else
                 {
-                    this.cbKeyF2.SelectedValue = Convert.ToByte(value);
+                    this.cbKeyF2.SelectedValue = (uint)Convert.ToByte(value);
                 }
             }
             catch
             {
-                this.cbKeyF2.SelectedValue = 0x26;
+                this.cbKeyF2.SelectedValue = 0x26u;
             }
 
             try
@@ -212,17 +212,17 @@ namespace CustKey
                 object value = Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SYSTEM\\Valmerex", "F3", null);
                 if (value == null)
                 {
-                    this.cbKeyF3.SelectedValue = 0x28;
+                    this.cbKeyF3.SelectedValue = 0x28u;
 
                 }
                 else
                 {
-                    this.cbKeyF3.SelectedValue = Convert.ToByte(value);
+                    this.cbKeyF3.SelectedValue = (uint)Convert.ToByte(value);
                 }
             }
             catch
             {
-                this.cbKeyF3.SelectedValue = 0x28;
+                this.cbKeyF3.SelectedValue = 0x28u;
             }
 
             try
@@ -230,17 +230,17 @@ namespace CustKey
                 object value = Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SYSTEM\\Valmerex", "F4", null);
                 if (value == null)
                 {
-                    this.cbKeyF4.SelectedValue = 0x0D;
+                    this.cbKeyF4.SelectedValue = 0x0Du;
 
                 }
                 else
                 {
-                    this.cbKeyF4.SelectedValue = Convert.ToByte(value);
+                    this.cbKeyF4.SelectedValue = (uint)Convert.ToByte(value);
                 }
             }
             catch
             {
-                this.cbKeyF4.SelectedValue = 0x0D;
+                this.cbKeyF4.SelectedValue = 0x0Du;
             }
         }
 
