@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -94,6 +95,33 @@ namespace CustKey.Tests
             Assert.True(form.IsDisposed);
             Assert.Equal(0x70, Registry.GetValue(Valmerex, "F1", null));
             Assert.Null(Registry.GetValue(Valmerex, "F2", null));
+        }
+
+        static Process Start()
+        {
+            return Process.Start(new ProcessStartInfo("mono", "\"" + typeof(CustKey).Assembly.Location + "\"") { UseShellExecute = false });
+        }
+
+        [Fact]
+        public void SecondStartExitsWhileTheFirstKeepsRunning()
+        {
+            using (var first = Start())
+            {
+                try
+                {
+                    Assert.False(first.WaitForExit(3000));
+                    using (var second = Start())
+                    {
+                        Assert.True(second.WaitForExit(5000));
+                        Assert.Equal(0, second.ExitCode);
+                    }
+                    Assert.False(first.HasExited);
+                }
+                finally
+                {
+                    first.Kill();
+                }
+            }
         }
     }
 }
