@@ -30,9 +30,8 @@ namespace CustKey.Tests
         [Fact]
         public void WindowListsTheKeysInEachBox()
         {
-            using (var form = new CustKey())
+            using (var form = Shown())
             {
-                form.Show();
                 foreach (var name in new[] { "cbKeyF1", "cbKeyF2", "cbKeyF3", "cbKeyF4" })
                 {
                     var box = Box(form, name);
