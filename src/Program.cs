@@ -31,7 +31,7 @@ namespace CustKey
             if (IsInstanceRunning() == true)
             {
                 IntPtr hwnd;
-                hwnd = FindWindow(new IntPtr(0), "Programmable  Key Button Setting");
+                hwnd = FindWindow(IntPtr.Zero, "Programmable  Key Button Setting");
                 Program.SetForegroundWindow(hwnd);
 
                 return;
