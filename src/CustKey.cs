@@ -150,24 +150,19 @@ namespace CustKey
             key.Rows[30][0] = "VK_DOWN";
             key.Rows[30][1] = 0x28;
 
-            DataTable DT1 = key.Copy();
-            DataTable DT2 = key.Copy();
-            DataTable DT3 = key.Copy();
-            DataTable DT4 = key.Copy();
-
-            this.cbKeyF1.DataSource = DT1;
+            this.cbKeyF1.DataSource = key.Copy();
             this.cbKeyF1.DisplayMember = "Display";
             this.cbKeyF1.ValueMember = "Id";
 
-            this.cbKeyF2.DataSource = DT2;
+            this.cbKeyF2.DataSource = key.Copy();
             this.cbKeyF2.DisplayMember = "Display";
             this.cbKeyF2.ValueMember = "Id";
 
-            this.cbKeyF3.DataSource = DT3;
+            this.cbKeyF3.DataSource = key.Copy();
             this.cbKeyF3.DisplayMember = "Display";
             this.cbKeyF3.ValueMember = "Id";
 
-            this.cbKeyF4.DataSource = DT4;
+            this.cbKeyF4.DataSource = key.Copy();
             this.cbKeyF4.DisplayMember = "Display";
             this.cbKeyF4.ValueMember = "Id";
 
