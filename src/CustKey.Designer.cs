@@ -8,7 +8,7 @@ namespace CustKey
 {
     partial class CustKey : Form
     {
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox cbKeyF1;
